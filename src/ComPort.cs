@@ -34,9 +34,8 @@ namespace Meter_View
         /// <param name="portName"></param>
         public void InitPort(int baudrate, Parity parity, string portName)
         {
-            // Reads the local machine's device map, since an empty machine name opens the local
-            // registry.
-            RegistryKey key = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+            // Reads the local machine's device map.
+            RegistryKey key = Registry.LocalMachine;
             key = key.OpenSubKey(@"HARDWARE\DEVICEMAP\SERIALCOMM");
             if (key == null) return;
             string[] sSubKeys = key.GetValueNames();
