@@ -38,6 +38,8 @@ namespace Meter_View.Tests
             Form = new MainForm();
             Form.Show();
             Pump(200);
+            // The last logged reading is long past, so the next one is logged at once.
+            Set("sampleGetTime", DateTime.Now.AddDays(-1));
         }
 
         public static string Config(int lineWidth, int lineType, int pointType)
