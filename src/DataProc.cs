@@ -104,7 +104,7 @@ namespace Meter_View
             else if (getNumber(inputMeta) == "L0") outputStr += "LO ";
             else if (getNumber(inputMeta) == ".0F") outputStr += ".OF ";
             else if (getNumber(inputMeta) == "0.F") outputStr += "O.F ";
-            else if (getNumber(inputMeta) == "0F.") outputStr += "0F. ";
+            else if (getNumber(inputMeta) == "0F.") outputStr += "OF. ";
             else outputStr += getLabelValue(inputMeta) + " ";
             outputStr += getRange(inputMeta);
             outputStr += getUnit(inputMeta);
@@ -123,13 +123,13 @@ namespace Meter_View
             string b = calElectron(inputMeta.getB());
             string c = calElectron(inputMeta.getC());
             string d = calElectron(inputMeta.getD());
-            if (inputMeta.isP1()) return number + a + b + "." + c + d;
+            if (inputMeta.isP1()) return number + a + "." + b + c + d;
             else if (inputMeta.isP2())
             {
                 // Leading zeros are dropped for the P2 and P3 layouts only up to the digit before
                 // the point, so 0.5 keeps its zero.
-                if (a == "0") return number + b + c + "." + d;
-                else return number + a + b + c + "." + d;
+                if (a == "0") return number + b + "." + c + d;
+                else return number + a + b + "." + c + d;
             }
             else if (inputMeta.isP3())
             {
