@@ -208,7 +208,7 @@ namespace MeterStandIn
             string shown = match.Groups[2].Value;
             string unit = match.Groups[4].Value;
             // The overload word stands in the middle two digits; a temperature's C or F in the last.
-            if (shown.Contains("OF")) shown += " ";
+            if (shown.Replace(".", "") == "OF") shown += " ";
             if (unit.StartsWith("deg")) shown += unit.Substring(3);
             else if (unit != "") Mark(low, unitMarks[unit]);
             if (match.Groups[3].Value != "") Mark(low, unitMarks[match.Groups[3].Value]);
