@@ -1,4 +1,5 @@
 using System.IO.Ports;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -17,9 +18,8 @@ namespace Meter_View.Tests
         {
             using (FormHarness h = new FormHarness())
             {
-                // A frame is parsed once another follows it.
-                h.Feed(Frame, Frame);
-                h.WaitFor(() => h.Get<PointPairList>("dataList").Count == 1 && h.Get<Label>("dataLabel").Text == "123.4");
+                h.Feed(Frame);
+                Assert.Equal("123.4", h.Get<Label>("dataLabel").Text);
                 Assert.Equal("mV", h.Get<Label>("unitLabel").Text);
                 Assert.True(h.Get<Label>("autoLabel").Visible);
                 Assert.True(h.Get<Label>("holdLabel").Visible);
@@ -32,7 +32,7 @@ namespace Meter_View.Tests
                 Assert.Equal(-600, pan.MinMain);
                 Assert.Equal(123.4, pan.V);
                 Assert.EndsWith("  123.4 mV\n", h.Get<RichTextBox>("recText").Text);
-                Assert.Equal(0.1234, h.Get<PointPairList>("dataList")[0].Y, 9);
+                Assert.Equal(0.1234, h.Get<PointPairList>("dataList").Single().Y, 9);
                 Assert.Equal("V", h.Get<ZedGraphControl>("graph").GraphPane.YAxis.Title.Text);
             }
         }
