@@ -86,15 +86,14 @@ namespace MeterStandIn
                 return File.Exists(file) ? Assembly.LoadFrom(file) : null;
             };
             Assembly program = Assembly.LoadFrom("Meter_View.exe");
-            string valueName = frames.Count > 0 ? ComportName() : null;
-            RegistryKey map = null;
-            if (valueName != null)
+            string valueName = ComportName();
+            RegistryKey map = Registry.LocalMachine.CreateSubKey(@"HARDWARE\DEVICEMAP\SERIALCOMM");
+            // An entry left by a run that was killed is gone before the program looks.
+            if (valueName != null) Unplug(map, valueName);
+            if (valueName != null && frames.Count > 0)
             {
-                string cable = OpenCable();
-                map = Registry.LocalMachine.CreateSubKey(@"HARDWARE\DEVICEMAP\SERIALCOMM");
-                map.SetValue(valueName, cable);
+                map.SetValue(valueName, OpenCable());
                 map.Flush();
-                Console.CancelKeyPress += (sender, e) => Unplug(map, valueName);
                 new Thread(() => Send(frames)) { IsBackground = true }.Start();
                 new Thread(Drive) { IsBackground = true }.Start();
             }
@@ -104,7 +103,7 @@ namespace MeterStandIn
             }
             finally
             {
-                if (map != null) Unplug(map, valueName);
+                if (valueName != null) Unplug(map, valueName);
             }
             return 0;
         }
