@@ -32,7 +32,6 @@ void GlobalMemoryStatus(MEMORY_INFO *info)
     unsigned long long unit = si.mem_unit;
     unsigned long long total = si.totalram * unit, avail = si.freeram * unit;
     info->dwLength = sizeof(MEMORY_INFO);
-    info->dwMemoryLoad = total ? (uint32_t)(100 - avail * 100 / total) : 0;
     info->dwTotalPhys = clamp32(total);
     info->dwAvailPhys = clamp32(avail);
 }
