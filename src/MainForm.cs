@@ -1778,11 +1778,10 @@ namespace Meter_View
         }
         private void exitButton_Click(object sender, EventArgs e)
         {
-            //强制终止线程
             try
             {
-                // Ends the worker thread before closing. Any exception here is ignored.
-                xiaofeiThread.Abort();
+                // Closing asks first; the worker thread is ended only once the answer is Yes.
+                // Any exception here is ignored.
                 this.Close();
             }
             catch
@@ -1799,10 +1798,12 @@ namespace Meter_View
             {
                 if (MessageBox.Show(UsefulString.quitHint, UsefulString.productName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    // Options are saved and acquisition stopped before the form is allowed to
-                    // close.
+                    // Options are saved, acquisition stopped and the worker thread ended before
+                    // the form is allowed to close.
                     saveCurrenOption();
                     stopButton.PerformClick();
+                    //强制终止线程
+                    xiaofeiThread.Abort();
                     e.Cancel = false;
 
                 }

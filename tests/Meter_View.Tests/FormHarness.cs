@@ -190,7 +190,7 @@ namespace Meter_View.Tests
 
         public void Dispose()
         {
-            // Ends the worker thread as exitButton_Click does, without the quit prompt.
+            // Ends the worker thread as closing with Yes does, without the quit prompt.
             Get<Thread>("xiaofeiThread").Abort();
             answerTimer.Stop();
             if (cable >= 0)

@@ -255,11 +255,15 @@ namespace Meter_View.Tests
                 h.Click("exToolStripMenuItem");
                 Assert.Equal(new[] { UsefulString.quitHint }, h.Messages);
                 Assert.True(h.Form.Visible);
+                // Answered No, the worker thread still turns frames into readings.
+                h.Feed(FormHarness.Volts);
+                Assert.Equal("1.234", h.Get<Label>("dataLabel").Text);
 
                 h.Answers.Enqueue("Yes");
                 h.Form.Close();
                 Assert.Equal(2, h.Messages.Count);
                 Assert.True(h.Form.IsDisposed);
+                h.WaitFor(() => !h.Get<System.Threading.Thread>("xiaofeiThread").IsAlive);
             }
         }
     }
