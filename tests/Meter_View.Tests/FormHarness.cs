@@ -120,13 +120,14 @@ namespace Meter_View.Tests
 
         /// <summary>
         /// Hands frames to the form as ComPort's Received event does, with filler behind them so
-        /// that the stream parses them at once, and waits until their readings have been shown.
+        /// that the stream parses them at once, and waits until their readings have been shown
+        /// (a stop that a reading causes drops the filler too).
         /// </summary>
         public void Feed(params byte[][] frames)
         {
             Form.myReceived(null, new PortDataReciveEventArgs(frames.SelectMany(frame => frame).Concat(new byte[14]).ToArray()));
             Queue<byte> queue = Get<Queue<byte>>("myData");
-            WaitFor(() => queue.Count == 14);
+            WaitFor(() => queue.Count <= 14);
             Pump(300);
         }
 

@@ -122,6 +122,35 @@ namespace Meter_View.Tests
         }
 
         [Fact]
+        public void AFullLogBufferStopsReadingAndRunIsRefusedUntilCleared()
+        {
+            using (FormHarness h = new FormHarness())
+            {
+                ToolStripButton run = h.Get<ToolStripButton>("runButton"), stop = h.Get<ToolStripButton>("stopButton");
+                newBettery.Bettery gauge = h.Get<newBettery.Bettery>("bettery1");
+                h.Plug();
+                h.Click("runButton");
+                h.Set("maxDataLength", 3);
+                h.Log(FormHarness.Volts);
+                h.Log(FormHarness.Volts);
+                Assert.Equal(66, gauge.Percentage);
+                Assert.Empty(h.Messages);
+                Assert.True(stop.Enabled);
+
+                h.Log(FormHarness.Volts);
+                Assert.Equal(100, gauge.Percentage);
+                Assert.Equal(new[] { UsefulString.memoryHint }, h.Messages);
+                Assert.True(run.Enabled);
+                Assert.False(stop.Enabled);
+
+                h.Click("runButton");
+                Assert.Equal(new[] { UsefulString.memoryHint, UsefulString.memoryHint }, h.Messages);
+                Assert.True(run.Enabled);
+                Assert.False(stop.Enabled);
+            }
+        }
+
+        [Fact]
         public void SaveWritesTheWholeLogInGb2312OverTheLastFile()
         {
             using (FormHarness h = new FormHarness())
