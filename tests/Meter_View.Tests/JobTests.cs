@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -190,6 +191,30 @@ namespace Meter_View.Tests
                 Assert.Equal(0, pane.XAxis.Scale.Min);
                 Assert.Equal(1000, pane.XAxis.Scale.Max);
                 Assert.Equal(UsefulString.mssHint, h.Get<ToolStripComboBox>("ssCB").ToolTipText);
+            }
+        }
+
+        [Fact]
+        public void DraggingABoxInZoomModeZoomsInAndZoomAllRestores()
+        {
+            using (FormHarness h = new FormHarness())
+            {
+                ZedGraphControl graph = h.Get<ZedGraphControl>("graph");
+                Scale x = graph.GraphPane.XAxis.Scale;
+                double min = x.Min, max = x.Max;
+                System.Drawing.RectangleF chart = graph.GraphPane.Chart.Rect;
+                h.Choose("functionCB", 0);
+                // A left-button drag over the middle of the chart, through the control's own mouse handling.
+                Action<string, double> mouse = (handler, share) => typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graph,
+                    new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)(chart.Left + chart.Width * share), (int)(chart.Top + chart.Height * share), 0) });
+                mouse("OnMouseDown", 0.25);
+                mouse("OnMouseMove", 0.75);
+                mouse("OnMouseUp", 0.75);
+                Assert.True(x.Min > min && x.Max < max, x.Min + " to " + x.Max);
+
+                h.Click("zoomButton");
+                Assert.Equal(min, x.Min);
+                Assert.Equal(max, x.Max);
             }
         }
 
