@@ -35,15 +35,14 @@ namespace Meter_View
         {
 
             string[] ByteStrings;
-            ByteStrings = InString.Split(" ".ToCharArray());
-            // The last split item is dropped, which suits the trailing space ByteToString writes;
-            // without it the final byte is lost. A text that fails to parse as hex gives 0 for
-            // that byte.
-            byte[] ByteOut = new byte[ByteStrings.Length - 1];
+            // Empty items are skipped, so the trailing space ByteToString writes and extra spaces
+            // between bytes are both read. A text that fails to parse as hex throws.
+            ByteStrings = InString.Split(" ".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            byte[] ByteOut = new byte[ByteStrings.Length];
 
-            for (int i = 0; i < ByteStrings.Length - 1; i++)
+            for (int i = 0; i < ByteStrings.Length; i++)
             {
-                byte.TryParse(ByteStrings[i], NumberStyles.HexNumber, CultureInfo.InvariantCulture, out ByteOut[i]);
+                ByteOut[i] = byte.Parse(ByteStrings[i], NumberStyles.HexNumber, CultureInfo.InvariantCulture);
             }
             return ByteOut;
         }

@@ -13,7 +13,7 @@ namespace Meter_View.Tests
     {
         static Queue<byte> Stream(params string[] frames)
         {
-            return new Queue<byte>(frames.SelectMany(frame => HexCon.StringToByte(frame + " ")));
+            return new Queue<byte>(frames.SelectMany(frame => HexCon.StringToByte(frame)));
         }
 
         /// <summary>Decodes a frame, followed by another as the stream needs.</summary>

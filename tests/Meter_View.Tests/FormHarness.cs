@@ -67,7 +67,7 @@ namespace Meter_View.Tests
 
         public static byte[] Frame(string hex)
         {
-            return HexCon.StringToByte(hex + " ");
+            return HexCon.StringToByte(hex);
         }
 
         /// <summary>Starts the program again in the same folder, after the last form has closed.</summary>
