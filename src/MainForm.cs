@@ -200,7 +200,9 @@ namespace Meter_View
             // clears isMayBeComOut, so a removal notice followed by fresh data is not reported.
             this.BeginInvoke(restartTimerInvoke);
 
-            // Bytes are queued on the port's receive callback and parsed later by process.
+            // Bytes are queued on the port's receive callback and parsed later by process. myData
+            // is locked wherever it is used, since the worker and UI threads use it too.
+            lock (myData)
             foreach (byte item in e.Data)
             {
                 myData.Enqueue(item);
@@ -793,8 +795,9 @@ namespace Meter_View
                 // into decoded readings stamped with the current time. The loop runs on the
                 // background thread started in MainForm_Load, so every UI change below goes
                 // through BeginInvoke.
-                Queue<DataMeta> metaList = DataProc.dataProccess(myData, DateTime.Now);
-                for (int i = 0; i < metaList.Count; i++)
+                Queue<DataMeta> metaList;
+                lock (myData) metaList = DataProc.dataProccess(myData, DateTime.Now);
+                while (metaList.Count > 0)
                 {
                     DataMeta dataMetaTemp = metaList.Dequeue();
                     TimeSpan ts = dataMetaTemp.time.Subtract(sampleGetTime);
@@ -898,7 +901,7 @@ namespace Meter_View
                 this.cursorLineClear();
                 this.UpdataGraphRange();
                 this.UpdateGraphIndex();
-                myData.Clear();
+                lock (myData) myData.Clear();
                 timeOutTimer.Start();
                 graph.Refresh();
 
@@ -929,7 +932,7 @@ namespace Meter_View
                         this.cursorLineClear();
                         this.UpdataGraphRange();
                         this.UpdateGraphIndex();
-                        myData.Clear();
+                        lock (myData) myData.Clear();
                         timeOutTimer.Start();
                         graph.Refresh();
                     }
@@ -956,7 +959,7 @@ namespace Meter_View
             startToolStripMenuItem.Enabled = true;
             runButton.Image = global::Meter_View.Properties.Resources.run_on;
             myComPort.ReceiveEventFlag = true;
-            myData.Clear();
+            lock (myData) myData.Clear();
             timeOutTimer.Stop();
         }
 

@@ -34,6 +34,10 @@ namespace Meter_View.Tests
                 Assert.EndsWith("  123.4 mV\n", h.Get<RichTextBox>("recText").Text);
                 Assert.Equal(0.1234, h.Get<PointPairList>("dataList").Single().Y, 9);
                 Assert.Equal("V", h.Get<ZedGraphControl>("graph").GraphPane.YAxis.Title.Text);
+
+                // Readings that arrive together are all shown, the last one remaining.
+                h.Feed(FormHarness.Volts, FormHarness.TenVolts);
+                Assert.Equal("12.34", h.Get<Label>("dataLabel").Text);
             }
         }
 
