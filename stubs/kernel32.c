@@ -1,9 +1,9 @@
 /*
- * Stand-in for the one kernel32 call that Meter View makes off Windows: GlobalMemoryStatus,
+ * Stand-in for the one kernel32 call that Meter View makes off Windows: GlobalMemoryStatusEx,
  * which MemUtil imports with [DllImport("kernel32")]. Built with gcc into libkernel32.so beside
- * Meter_View.exe, where Mono finds it. It fills the structure as MemUtil declares it, eight
- * 32-bit fields, with the total and free physical memory from sysinfo(); like the real call on a
- * large machine, sizes that do not fit in 32 bits are held at 0xFFFFFFFF.
+ * Meter_View.exe, where Mono finds it. It fills the structure as MemUtil declares it, two 32-bit
+ * fields and then 64-bit sizes, with the total and free physical memory from sysinfo(); like the
+ * real call, it fails unless dwLength holds the structure's size.
  */
 #include <stdint.h>
 #include <sys/sysinfo.h>
@@ -11,27 +11,21 @@
 typedef struct {
     uint32_t dwLength;
     uint32_t dwMemoryLoad;
-    uint32_t dwTotalPhys;
-    uint32_t dwAvailPhys;
-    uint32_t dwTotalPageFile;
-    uint32_t dwAvailPageFile;
-    uint32_t dwTotalVirtual;
-    uint32_t dwAvailVirtual;
-} MEMORY_INFO;
+    uint64_t ullTotalPhys;
+    uint64_t ullAvailPhys;
+    uint64_t ullTotalPageFile;
+    uint64_t ullAvailPageFile;
+    uint64_t ullTotalVirtual;
+    uint64_t ullAvailVirtual;
+    uint64_t ullAvailExtendedVirtual;
+} MEMORYSTATUSEX;
 
-static uint32_t clamp32(unsigned long long bytes)
-{
-    return bytes > 0xFFFFFFFFull ? 0xFFFFFFFFu : (uint32_t)bytes;
-}
-
-void GlobalMemoryStatus(MEMORY_INFO *info)
+int GlobalMemoryStatusEx(MEMORYSTATUSEX *info)
 {
     struct sysinfo si;
-    if (sysinfo(&si) != 0)
-        return;
-    unsigned long long unit = si.mem_unit;
-    unsigned long long total = si.totalram * unit, avail = si.freeram * unit;
-    info->dwLength = sizeof(MEMORY_INFO);
-    info->dwTotalPhys = clamp32(total);
-    info->dwAvailPhys = clamp32(avail);
+    if (info->dwLength != sizeof(MEMORYSTATUSEX) || sysinfo(&si) != 0)
+        return 0;
+    info->ullTotalPhys = (uint64_t)si.totalram * si.mem_unit;
+    info->ullAvailPhys = (uint64_t)si.freeram * si.mem_unit;
+    return 1;
 }

@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using ZedGraph;
@@ -19,6 +22,9 @@ namespace Meter_View.Tests
                 Assert.False(h.Get<ToolStripMenuItem>("toolStripMenuItem8").Checked);
                 Assert.True(h.Get<ToolStripMenuItem>("sampleRateMenu1").Checked);
                 Assert.Equal("Sample No.", h.Get<ZedGraphControl>("graph").GraphPane.XAxis.Title.Text);
+                // The log buffer is sized from the whole memory, which here is past 4 GB.
+                long megabytes = long.Parse(File.ReadLines("/proc/meminfo").First().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)[1]) / 1024;
+                Assert.Equal(megabytes, MemUtil.GetMemoryStatus());
             }
         }
     }
