@@ -39,10 +39,11 @@ namespace Meter_View
             xmldoc.XmlResolver = null;
             try { xmldoc.Load("./inf.config"); }
             catch { }
-            // Only the first element with this tag is changed, and it must already exist; no
-            // element is created when it is absent.
+            // Only the first element with this tag is changed; when there is none, one is added
+            // at the end of the root element.
             XmlNodeList nodelist = xmldoc.GetElementsByTagName(keyName);
-            nodelist[0].InnerText = keyValue;
+            if (nodelist.Count > 0) nodelist[0].InnerText = keyValue;
+            else xmldoc.DocumentElement.AppendChild(xmldoc.CreateElement(keyName)).InnerText = keyValue;
             xmldoc.Save("./inf.config");
             return "";
         }

@@ -247,7 +247,8 @@ namespace Meter_View.Tests
         [Fact]
         public void AppearanceOptionsChangeTheGraphAndComeBackAtTheNextStart()
         {
-            using (FormHarness h = new FormHarness())
+            // An inf.config without lineType gets one when the options are saved.
+            using (FormHarness h = new FormHarness(FormHarness.Config(0, 0, 0).Replace("  <lineType>0</lineType>\n", "")))
             {
                 h.Click("toolStripMenuItem12");
                 h.Click("dashToolStripMenuItem");
