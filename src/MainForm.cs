@@ -1235,6 +1235,8 @@ namespace Meter_View
         {
             dataList.Clear();
             dataShowList.Clear();
+            // The cursors index the cleared data, so they go with it.
+            this.cursorLineClear();
             graph.AxisChange();
             graph.Refresh();
         }

@@ -232,6 +232,10 @@ namespace Meter_View.Tests
                 Assert.Equal(1.234, h.Get<PointPairList>("blueHList")[0].Y);
                 Assert.Equal(new[] { "2s", "1.2V", "2s", "1.2V", "0s", "0V" },
                     new[] { "X1DataLabel", "Y1DataLabel", "X2DataLabel", "Y2DataLabel", "X1X2DataLabel", "Y1Y2DataLabel" }.Select(name => h.Get<Label>(name).Text));
+                // A new unit starts the graph again, and the cursors go with its old samples.
+                h.Log(FormHarness.MicroAmps);
+                Assert.Single(h.Get<PointPairList>("dataList"));
+                Assert.Empty(h.Get<PointPairList>("redVList"));
 
                 h.Choose("functionCB", 0);
                 Assert.Empty(h.Get<PointPairList>("redHList"));
