@@ -49,6 +49,7 @@ namespace Meter_View
                     sName = key.GetValue(sSubKey).ToString();
                 }
             }
+            key.Close();
             try
             {
                 // When no entry matches, port stays null and HasInit returns false; Open would

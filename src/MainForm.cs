@@ -556,6 +556,7 @@ namespace Meter_View
             {
                 MessageBox.Show(UsefulString.configNotFoundHint);
                 this.Close();
+                return;
             }
             #region 界面大小自适应
             // The window fills the working area and sets a minimum scroll size 40 pixels smaller
@@ -1311,9 +1312,9 @@ namespace Meter_View
             // Pages are numbered from 1: 1000 lines means page 2 once line 1001 arrives. If the
             // user has paged back with upButton, the index is below the newest page and the view
             // jumps back to it, refilled from textCurrentText.
-            if (textCurrentIndex < textList.Count / textLength + 1)
+            if (textCurrentIndex < (textList.Count - 1) / textLength + 1)
             {
-                textCurrentIndex = textList.Count / textLength + 1;
+                textCurrentIndex = (textList.Count - 1) / textLength + 1;
 
                 downButton.Image = global::Meter_View.Properties.Resources.down_off;
                 downButton.Enabled = false;
@@ -1949,13 +1950,13 @@ namespace Meter_View
 
             textCurrentIndex++;
             int flagToTextLength = textLength;
-            // Reaching the last page disables Down. That page holds only Count % 1000 lines, so
-            // with 2350 lines page 3 shows 350.
-            if (textCurrentIndex == textList.Count / textLength + 1)
+            // Reaching the last page disables Down. That page holds only the lines past the full
+            // pages, so with 2350 lines page 3 shows 350, and with 2000 lines page 2 shows 1000.
+            if (textCurrentIndex == (textList.Count - 1) / textLength + 1)
             {
                 downButton.Enabled = false;
                 this.downButton.Image = global::Meter_View.Properties.Resources.down_off;
-                flagToTextLength = textList.Count % textLength;
+                flagToTextLength = (textList.Count - 1) % textLength + 1;
             }
             upButton.Enabled = true;
             this.upButton.Image = global::Meter_View.Properties.Resources.up_on;
@@ -2022,6 +2023,8 @@ namespace Meter_View
                 // Zoom and Pan hand the left button to ZedGraph and detach cursor dragging.
                 graph.ZoomButtons = MouseButtons.Left;
                 graph.PanButtons2 = MouseButtons.None;
+                graph.MouseDownEvent -= new ZedGraphControl.ZedMouseEventHandler(this.graph_MouseDownEvent);
+                graph.MouseUpEvent -= new ZedGraphControl.ZedMouseEventHandler(this.graph_MouseUpEvent);
                 graph.MouseMoveEvent -= new ZedGraphControl.ZedMouseEventHandler(this.graph_MouseMoveEvent);
                 cursorModeOff();
                 functionCB.ToolTipText = UsefulString.zoomHint;
@@ -2030,6 +2033,8 @@ namespace Meter_View
             {
                 graph.ZoomButtons = MouseButtons.None;
                 graph.PanButtons2 = MouseButtons.Left;
+                graph.MouseDownEvent -= new ZedGraphControl.ZedMouseEventHandler(this.graph_MouseDownEvent);
+                graph.MouseUpEvent -= new ZedGraphControl.ZedMouseEventHandler(this.graph_MouseUpEvent);
                 graph.MouseMoveEvent -= new ZedGraphControl.ZedMouseEventHandler(this.graph_MouseMoveEvent);
                 cursorModeOff();
                 functionCB.ToolTipText = UsefulString.panHint;
@@ -2042,7 +2047,11 @@ namespace Meter_View
                 graph.ZoomButtons = MouseButtons.None;
                 graph.PanButtons2 = MouseButtons.None;
 
-                // Cursor mode disables zoom and pan so left drags move the cursors instead.
+                // Cursor mode disables zoom and pan so left drags move the cursors instead. The
+                // handlers are removed first, so choosing Cursor again does not add them twice.
+                graph.MouseDownEvent -= new ZedGraphControl.ZedMouseEventHandler(this.graph_MouseDownEvent);
+                graph.MouseUpEvent -= new ZedGraphControl.ZedMouseEventHandler(this.graph_MouseUpEvent);
+                graph.MouseMoveEvent -= new ZedGraphControl.ZedMouseEventHandler(this.graph_MouseMoveEvent);
                 graph.MouseDownEvent += new ZedGraphControl.ZedMouseEventHandler(this.graph_MouseDownEvent);
                 graph.MouseUpEvent += new ZedGraphControl.ZedMouseEventHandler(this.graph_MouseUpEvent);
                 graph.MouseMoveEvent += new ZedGraphControl.ZedMouseEventHandler(this.graph_MouseMoveEvent);
